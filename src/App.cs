@@ -6,7 +6,6 @@ namespace Starter
         : System.Windows.Application
     {
         public App()
-            : base()
         {
             // The app ends only when its last open window closes.
             this.ShutdownMode = System.Windows.ShutdownMode.OnLastWindowClose;
